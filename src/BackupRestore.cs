@@ -141,7 +141,7 @@ namespace TF2_AddOn
             try {
                 foreach (string s in Global.GetVPKFiles(Global.TF2VPKString))
                 {
-                    listBox1.Items.Add(s.Replace(Global.TF2VPKString, "").Replace(@"\", ""));
+                    listBox1.Items.Add(s.Replace(Global.TF2VPKString, "").Replace(Path.DirectorySeparatorChar.ToString(), ""));
                 }
             }
             catch { }
@@ -205,7 +205,7 @@ namespace TF2_AddOn
             {
                 storeStamp = true;
 
-                Directory.CreateDirectory(Global.BackUpString + @"\" + todaydir);
+                Directory.CreateDirectory(Global.BackUpString + Path.DirectorySeparatorChar + todaydir);
                 StartBackUp(todaydir);
 
                 backupTB0_TextChanged(null, null);
@@ -254,7 +254,7 @@ namespace TF2_AddOn
 
             foreach (string s in dirs)
             {
-                snapshotCBox.Items.Add(s.Replace(backupTB0.Text + @"\", ""));
+                snapshotCBox.Items.Add(s.Replace(backupTB0.Text + Path.DirectorySeparatorChar, ""));
             }
 
             try
@@ -279,7 +279,7 @@ namespace TF2_AddOn
             DialogResult delres = MessageBox.Show("Are you sure you want to delete this snapshot?", 
                 "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-            DirectoryInfo di = new DirectoryInfo(Global.BackUpString + @"\" + snapshotCBox.Text);
+            DirectoryInfo di = new DirectoryInfo(Global.BackUpString + Path.DirectorySeparatorChar + snapshotCBox.Text);
 
             if (delres == DialogResult.Yes)
             {
@@ -409,7 +409,7 @@ namespace TF2_AddOn
 
         private void StartBackUp(string todaydir)
         {
-            CopyFunc(Global.TF2VPKString, Global.BackUpString + @"\" + todaydir, true);
+            CopyFunc(Global.TF2VPKString, Global.BackUpString + Path.DirectorySeparatorChar + todaydir, true);
         }
 
         private void btn_ViewBF_Click(object sender, EventArgs e)
@@ -419,20 +419,20 @@ namespace TF2_AddOn
 
         private void StartRestore()
         {
-            CopyFunc(Global.BackUpString + @"\" + snapshotCBox.Text, Global.TF2VPKString, false);
+            CopyFunc(Global.BackUpString + Path.DirectorySeparatorChar + snapshotCBox.Text, Global.TF2VPKString, false);
         }
 
         private void snapshotCBox_TextChanged(object sender, EventArgs e)
         {
             listBox2.Items.Clear();
 
-            string current = Global.BackUpString + @"\" + snapshotCBox.Text;
+            string current = Global.BackUpString + Path.DirectorySeparatorChar + snapshotCBox.Text;
 
             try
             {
                 foreach (string s in Global.GetVPKFiles(current))
                 {
-                    listBox2.Items.Add(s.Replace(current, "").Replace(@"\", ""));
+                    listBox2.Items.Add(s.Replace(current, "").Replace(Path.DirectorySeparatorChar.ToString(), ""));
                 }
             }
             catch { }
