@@ -124,14 +124,14 @@ namespace TF2_AddOn
                 NormalThemeBUPR();
             }
 
-            if (Global.IsMax1)
+            if (Settings.Default.BUPR_Max)
             {
                 this.WindowState = FormWindowState.Maximized;
             }
             else
             {
                 this.WindowState = FormWindowState.Normal;
-                this.Size = new Size(Global.BUPR_W, Global.BUPR_H);
+                this.Size = new Size(Settings.Default.BUPR_w, Settings.Default.BUPR_h);
             }
         }
         private void ListCustomVPKDir()

@@ -88,7 +88,7 @@ namespace TF2_AddOn.Tests
 
         public static string NewFolder()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "vpk-test-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "vpk-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
         }
