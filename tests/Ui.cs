@@ -32,12 +32,7 @@ namespace TF2_AddOn.Tests
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                List<Form> open = new List<Form>();
-                foreach (Form f in Application.OpenForms)
-                {
-                    open.Add(f);
-                }
-                foreach (Form f in open)
+                foreach (Form f in OpenForms())
                 {
                     if (!f.Modal || answered.Contains(f))
                     {
@@ -67,6 +62,53 @@ namespace TF2_AddOn.Tests
                 timer.Dispose();
             }
             return shown;
+        }
+
+        //  Runs the program's start with args, handing each window that it opens to onOpen
+        public static void RunProgram(Action<Form> onOpen, params string[] args)
+        {
+            List<Form> seen = new List<Form>();
+            bool busy = false;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                if (busy)
+                {
+                    return;
+                }
+                busy = true;
+                foreach (Form f in OpenForms())
+                {
+                    if (!f.Modal && f.Visible && !seen.Contains(f))
+                    {
+                        seen.Add(f);
+                        onOpen(f);
+                    }
+                }
+                busy = false;
+            };
+            timer.Start();
+            try
+            {
+                typeof(Global).Assembly.GetType("TF2_AddOn.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
+        //  A copy of the open windows, safe to change them through
+        static List<Form> OpenForms()
+        {
+            List<Form> open = new List<Form>();
+            foreach (Form f in Application.OpenForms)
+            {
+                open.Add(f);
+            }
+            return open;
         }
 
         static bool Click(Control parent, params string[] texts)
