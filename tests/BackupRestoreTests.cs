@@ -95,9 +95,8 @@ namespace TF2_AddOn.Tests
                 Assert.AreEqual(0, Directory.GetFileSystemEntries(backup).Length);
             }
 
-            Settings.Default.TF2CustomDir = "";
+            custom = "";
             Start(backup, 3, 0);
-            Global.TF2VPKString = "";
             using (BackupRestore form = Ui.Show(new BackupRestore()))
             {
                 var shown = Ui.Answer(DialogResult.OK, () => Ui.Field<ToolStripButton>(form, "tsb_backup").PerformClick());
