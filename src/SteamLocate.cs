@@ -34,7 +34,7 @@ namespace TF2_AddOn
                 return;
             }
 
-            string steam = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(path), ".."));
+            string steam = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(path), "..")).TrimEnd('/', '\\');
             foreach (string line in File.ReadAllLines(path))
             {
                 Match m = Regex.Match(line, "^\\s*\"(path|\\d+)\"\\s+\"(.+)\"\\s*$");
@@ -45,7 +45,7 @@ namespace TF2_AddOn
                 string library = m.Groups[2].Value.Replace(@"\\", @"\");
                 string custom = CustomFolder(library);
                 if (Path.IsPathRooted(library) && Directory.Exists(custom)
-                    && !string.Equals(Path.GetFullPath(library).TrimEnd('/', '\\'), steam.TrimEnd('/', '\\'), StringComparison.OrdinalIgnoreCase))
+                    && !string.Equals(Path.GetFullPath(library).TrimEnd('/', '\\'), steam, StringComparison.OrdinalIgnoreCase))
                 {
                     Global.FoundSteam0 = true;
                     Global.TF2DirList = custom + ";";
@@ -58,10 +58,11 @@ namespace TF2_AddOn
         public static void SteamReg()
         {
             string steam = SteamFolder();
-            Global.FoundSteam1 = steam.Length > 0 && Directory.Exists(CustomFolder(steam));
+            string custom = CustomFolder(steam);
+            Global.FoundSteam1 = steam.Length > 0 && Directory.Exists(custom);
             if (Global.FoundSteam1)
             {
-                Global.TF2DirList += CustomFolder(steam);
+                Global.TF2DirList += custom;
             }
         }
     }
