@@ -57,13 +57,20 @@ namespace TF2_AddOn.Tests
             Ui.Answer(DialogResult.OK, Field<Button>(form, "btn_FBD").PerformClick);
         }
 
-        //  Welcome, licence accepted, VPK folder chosen: the TF2 custom folder page, with the messages it showed
-        FirstTimeSetup ToCustomFolderPage(out List<string> shown)
+        //  Welcome, licence accepted: the VPK folder page
+        static FirstTimeSetup ToVpkFolderPage()
         {
             FirstTimeSetup form = Ui.Show(new FirstTimeSetup());
             Next(form);
             Field<CheckBox>(form, "cbox_EULA").Checked = true;
             Next(form);
+            return form;
+        }
+
+        //  VPK folder chosen: the TF2 custom folder page, with the messages it showed
+        FirstTimeSetup ToCustomFolderPage(out List<string> shown)
+        {
+            FirstTimeSetup form = ToVpkFolderPage();
             Browse(form, home);
             shown = Next(form);
             return form;
@@ -92,11 +99,8 @@ namespace TF2_AddOn.Tests
         [Test]
         public void VpkFolderPageTakesTheBrowsedFolder()
         {
-            using (FirstTimeSetup form = Ui.Show(new FirstTimeSetup()))
+            using (FirstTimeSetup form = ToVpkFolderPage())
             {
-                Next(form);
-                Field<CheckBox>(form, "cbox_EULA").Checked = true;
-                Next(form);
                 Assert.IsFalse(Field<Button>(form, "btn_Nav0").Visible);
 
                 Browse(form, home);
