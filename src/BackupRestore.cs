@@ -281,7 +281,7 @@ namespace TF2_AddOn
 
             DirectoryInfo di = new DirectoryInfo(Global.BackUpString + Path.DirectorySeparatorChar + snapshotCBox.Text);
 
-            if (delres == DialogResult.Yes)
+            if (delres == DialogResult.Yes && snapshotCBox.Items.Contains(snapshotCBox.Text))
             {
                 foreach (FileInfo file in di.GetFiles())
                 {
@@ -425,6 +425,11 @@ namespace TF2_AddOn
         private void snapshotCBox_TextChanged(object sender, EventArgs e)
         {
             listBox2.Items.Clear();
+
+            if (!snapshotCBox.Items.Contains(snapshotCBox.Text))
+            {
+                return;
+            }
 
             string current = Global.BackUpString + Path.DirectorySeparatorChar + snapshotCBox.Text;
 

@@ -142,6 +142,7 @@ namespace TF2_AddOn.Tests
         {
             Snapshot("2020_01_01", "a.vpk");
             string picked = Snapshot("2020_02_01", "b.vpk", "c.txt");
+            File.WriteAllText(Path.Combine(backup, "loose.vpk"), "not a snapshot");
             using (BackupRestore form = Ui.Show(new BackupRestore()))
             {
                 ComboBox snapshots = Ui.Field<ComboBox>(form, "snapshotCBox");
@@ -158,6 +159,13 @@ namespace TF2_AddOn.Tests
                 StringAssert.Contains("delete this snapshot", shown[0]);
                 Assert.IsFalse(Directory.Exists(picked));
                 CollectionAssert.AreEqual(new[] { "2020_01_01" }, snapshots.Items);
+
+                //  With no snapshot left, the back-up folder's own files are neither listed nor deleted
+                Ui.Answer(DialogResult.Yes, delete.PerformClick);
+                Assert.AreEqual("", snapshots.Text);
+                CollectionAssert.IsEmpty(Ui.Field<ListBox>(form, "listBox2").Items);
+                Ui.Answer(DialogResult.Yes, delete.PerformClick);
+                CollectionAssert.AreEqual(new[] { Path.Combine(backup, "loose.vpk") }, Directory.GetFileSystemEntries(backup));
             }
         }
 
