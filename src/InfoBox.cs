@@ -27,8 +27,7 @@ namespace TF2_AddOn
             about_AppIcon.BackgroundImage = Properties.Resources.box_highres;
             about_AppIcon.BackgroundImageLayout = ImageLayout.Zoom;
 
-            string v = "VPK Manager\n" + Global.VerString + "\nCreated by: Zenvera";
-            about_ver_lbl.Text = v;
+            about_ver_lbl.Text = "VPK Manager\n" + Global.VerString + "\nCreated by: Zenvera";
 
             btn_Exit.BackgroundImage = Properties.Resources.exit;
             eula_btn_Nav.BackgroundImage = Properties.Resources.arrow_next;
@@ -49,8 +48,8 @@ namespace TF2_AddOn
             Set_cbox_Theme.Text = "Enable Dark Theme";
             Set_CopyIMove.Text = "DnD, Copy instead of Move";
             Set_LblTime.Text = "Refresh Time (in seconds)";
-            Set_NumValue.Location = new System.Drawing.Point((Set_LblTime.Location.X + Set_LblTime.Size.Width + 5), Set_NumValue.Location.Y);
-            Set_NumValue.Value = (decimal)Global.TimeOut;
+            Set_NumValue.Location = new System.Drawing.Point(Set_LblTime.Location.X + Set_LblTime.Size.Width + 5, Set_NumValue.Location.Y);
+            Set_NumValue.Value = Global.TimeOut;
 
             //  Whitelist Template
             wl_LoadTxt.Text = "";
