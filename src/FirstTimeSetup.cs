@@ -1,5 +1,4 @@
 using System;
-using System.Security.AccessControl;
 using System.Windows.Forms;
 
 namespace TF2_AddOn
@@ -35,11 +34,11 @@ namespace TF2_AddOn
             btn_Nav0.BackgroundImageLayout = ImageLayout.Zoom;
             btn_Nav1.BackgroundImageLayout = btn_Nav0.BackgroundImageLayout;
 
-            btn_Nav0.BackgroundImage = TF2_AddOn.Properties.Resources.arrow_next;
-            btn_Nav1.BackgroundImage = TF2_AddOn.Properties.Resources.arrow_prev;
+            btn_Nav0.BackgroundImage = Properties.Resources.arrow_next;
+            btn_Nav1.BackgroundImage = Properties.Resources.arrow_prev;
 
             btn_FBD.BackgroundImageLayout = ImageLayout.Zoom;
-            btn_FBD.BackgroundImage = TF2_AddOn.Properties.Resources.folder2;
+            btn_FBD.BackgroundImage = Properties.Resources.folder2;
             btn_FBD.Text = "";
 
             btn_Nav1.Visible = false; btn_Nav1.Enabled = false;
@@ -301,7 +300,7 @@ namespace TF2_AddOn
                     Properties.Settings.Default.HasRunSetup = true;
                     Properties.Settings.Default.Save();
                     CompleteSetup = true;
-                    TF2_AddOn.Properties.Settings.Default.Reload();
+                    Properties.Settings.Default.Reload();
                     Close();
                     break;
 
