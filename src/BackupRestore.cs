@@ -17,7 +17,7 @@ namespace TF2_AddOn
         int weeks = 7;
         int monthly = 30;
         bool storeStamp;
-        bool startBackup;
+        bool startRestore;
 
         Thread progressChangeThread;
 
@@ -454,20 +454,20 @@ namespace TF2_AddOn
                         , "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (ow == DialogResult.Yes)
                     {
-                        startBackup = true;
+                        startRestore = true;
                     }
                     else
                     {
                         MessageBox.Show("Restoration cancelled!", "Information",MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        startBackup = false;
+                        startRestore = false;
                     }
                 }
                 else
                 {
-                    startBackup = true;
+                    startRestore = true;
                 }
 
-                if (schBox1.Text.Length > 0 && startBackup)
+                if (schBox1.Text.Length > 0 && startRestore)
                 {
                     StartRestore();
 
